@@ -1,0 +1,99 @@
+using System;
+using System.Windows.Forms;
+
+namespace StreamlineScanner
+{
+	public partial class Form1
+	{
+		public delegate void EntryDelDelegate(string ip, string id, string serial);
+		
+		public delegate void EntryDelegate(string ip, string id, string devicename, string clients, string capabilities, string serial, string connected, ValueType update);
+		
+		/// <summary>
+		/// Called from a non-UI thread, so the row removal is marshalled onto listView1's thread
+		/// with BeginInvoke; the native strings are copied into managed strings before queuing,
+		/// while the pointers are still valid.
+		/// </summary>
+		public unsafe void delEntry(sbyte* ip, int id, sbyte* serial)
+		{
+			this.listView1.BeginInvoke(new EntryDelDelegate(this.setdelEntry), new object[]
+			{
+				new string(ip),
+				Convert.ToString(id),
+				new string(serial)
+			});
+		}
+		
+		/// <summary>
+		/// Rows are matched on IP plus ID; only the first match is removed, and nothing happens if
+		/// none is found.
+		/// </summary>
+		public void setdelEntry(string ip, string id, string serial)
+		{
+			int num = 0;
+			foreach (ListViewItem listViewItem in this.listView1.Items)
+			{
+				if (listViewItem.SubItems[0].Text == ip)
+				{
+					if (listViewItem.SubItems[1].Text == id)
+					{
+						this.listView1.Items.RemoveAt(num);
+						break;
+					}
+				}
+				num++;
+			}
+		}
+		
+		/// <summary>
+		/// Same marshalling as delEntry; update is boxed, and setaddEntry unboxes it with a cast to
+		/// int.
+		/// </summary>
+		public unsafe void addEntry(sbyte* ip, int id, sbyte* devicename, int clients, sbyte* capabilities, sbyte* serial, sbyte* connected, int update)
+		{
+			this.listView1.BeginInvoke(new EntryDelegate(this.setaddEntry), new object[]
+			{
+				new string(ip),
+				Convert.ToString(id),
+				new string(devicename),
+				Convert.ToString(clients),
+				new string(capabilities),
+				new string(serial),
+				new string(connected),
+				update
+			});
+		}
+		
+		/// <summary>
+		/// With update 1, an existing IP/ID row only gets its Users column refreshed. With no
+		/// matching row, or any other update value, a new row is appended, so repeated calls with
+		/// update 0 can list a device twice.
+		/// </summary>
+		public void setaddEntry(string ip, string id, string devicename, string clients, string capabilities, string serial, string connected, ValueType update)
+		{
+			if ((int)update == 1)
+			{
+				foreach (ListViewItem listViewItem in this.listView1.Items)
+				{
+					if (listViewItem.SubItems[0].Text == ip)
+					{
+						if (listViewItem.SubItems[1].Text == id)
+						{
+							listViewItem.SubItems[3].Text = clients;
+							return;
+						}
+					}
+				}
+			}
+			ListViewItem listViewItem2 = new ListViewItem(ip);
+			listViewItem2.SubItems.Add(id);
+			listViewItem2.SubItems.Add(devicename);
+			listViewItem2.SubItems.Add(clients);
+			listViewItem2.SubItems.Add(capabilities);
+			listViewItem2.SubItems.Add(serial);
+			listViewItem2.SubItems.Add(connected);
+			this.listView1.Items.Add(listViewItem2);
+		}
+		
+	}
+}

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+using std;
+
+namespace StreamlineScanner
+{
+	public partial class Form1
+	{
+		private void Close_Click(object sender, EventArgs e)
+		{
+			base.Close();
+		}
+		
+		/// <summary>
+		/// On the Local Devices tab, a row is removed only when unregisterClient returns 0, so rows
+		/// that fail stay listed. The dropdowns are not rebuilt here, unlike in the double-click
+		/// path.
+		/// </summary>
+		private void ConnectButton_Click(object sender, EventArgs e)
+		{
+			if (this.page == 1)
+			{
+				ListView.SelectedListViewItemCollection selectedItems = this.listView2.SelectedItems;
+				if (selectedItems.Count != 0)
+				{
+					if (MessageBox.Show("Do you really want to disconnect the selected device from your system?", "Delete Entry", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					{
+						foreach (ListViewItem listViewItem in selectedItems)
+						{
+							if (this.slc.unregisterClient(listViewItem.SubItems[1].Text, listViewItem.SubItems[2].Text) == 0)
+							{
+								this.listView2.Items.Remove(listViewItem);
+							}
+						}
+					}
+				}
+			}
+			else
+			{
+				ListView.SelectedListViewItemCollection selectedItems2 = this.listView1.SelectedItems;
+				if (selectedItems2.Count != 0)
+				{
+					if (MessageBox.Show("Do you want to connect the selected device to your system?", "Connect", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					{
+						foreach (ListViewItem listViewItem2 in selectedItems2)
+						{
+							this.slc.registerClient(listViewItem2.SubItems[0].Text, listViewItem2.SubItems[1].Text);
+						}
+					}
+				}
+			}
+		}
+		
+		private void listView1_DoubleClick(object sender, EventArgs e)
+		{
+			ListView.SelectedListViewItemCollection selectedItems = this.listView1.SelectedItems;
+			if (selectedItems.Count != 0)
+			{
+				if (MessageBox.Show("Do you want to connect the selected device to your system?", "Connect", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				{
+					foreach (ListViewItem listViewItem in selectedItems)
+					{
+						this.slc.registerClient(listViewItem.SubItems[0].Text, listViewItem.SubItems[1].Text);
+					}
+				}
+			}
+		}
+		
+		private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+		
+		private void tabControl1_TabIndexChanged(object sender, EventArgs e)
+		{
+		}
+		
+		/// <summary>
+		/// Rebuilds one mode dropdown per listView2 row, overlaid on column 3. The old boxes are
+		/// disposed first so that controls are not stacked up on each refresh. cbarray[i] matches
+		/// row i, so the array must be rebuilt whenever rows are added or removed.
+		/// </summary>
+		private void update_dropdownboxes()
+		{
+			Rectangle bounds = default(Rectangle);
+			ComboBox[] array = this.cbarray;
+			if (array != null)
+			{
+				ComboBox[] array2 = array;
+				for (int i = 0; i < array2.Length; i++)
+				{
+					IDisposable disposable = array2[i];
+					if (disposable != null)
+					{
+						disposable.Dispose();
+					}
+				}
+				this.cbarray = null;
+			}
+			if (this.listView2.Items.Count > 0)
+			{
+				this.cbarray = new ComboBox[this.listView2.Items.Count];
+				int num = 0;
+				if (0 < this.listView2.Items.Count)
+				{
+					do
+					{
+						bounds = this.listView2.Items[num].SubItems[3].Bounds;
+						// Column 4 holds a capability bitmask as decimal text; a non-numeric value
+						// makes Convert throw. For example 6 (4|2) offers DVB-C and DVB-T.
+						int num2 = Convert.ToInt32(this.listView2.Items[num].SubItems[4].Text);
+						ComboBox comboBox = new ComboBox();
+						this.lastDropdown = comboBox;
+						this.cbarray[num] = comboBox;
+						if ((num2 & 4) != 0)
+						{
+							this.lastDropdown.Items.Add("DVB-C");
+						}
+						if ((num2 & 2) != 0)
+						{
+							this.lastDropdown.Items.Add("DVB-T");
+						}
+						if ((num2 & 65536) != 0)
+						{
+							this.lastDropdown.Items.Add("DVB-S/S2");
+						}
+						if ((num2 & 128) != 0)
+						{
+							this.lastDropdown.Items.Add("ATSC");
+						}
+						if ((num2 & 8) != 0)
+						{
+							this.lastDropdown.Items.Add("ISDB-T");
+						}
+						// Shows the row's current mode. With DropDownList, text that matches no
+						// offered item leaves the box empty.
+						this.lastDropdown.Text = this.listView2.Items[num].SubItems[3].Text;
+						Size size = new Size(bounds.X, bounds.Y);
+						Point location = new Point(size);
+						this.lastDropdown.Location = location;
+						// The height is taken from bounds.Bottom, not bounds.Height, so rows
+						// further down get taller boxes.
+						size = new Size(bounds.Width, bounds.Bottom);
+						this.lastDropdown.Size = size;
+						this.lastDropdown.DropDownStyle = ComboBoxStyle.DropDownList;
+						Padding margin = new Padding(0);
+						this.lastDropdown.Margin = margin;
+						this.lastDropdown.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+						this.listView2.Controls.Add(this.lastDropdown);
+						this.lastDropdown.Show();
+						this.lastDropdown.Visible = true;
+						this.lastDropdown.SelectedIndexChanged += new EventHandler(this.comboBox1_SelectedIndexChanged);
+						this.lastDropdown.SelectionChangeCommitted += new EventHandler(this.comboBox1_SelectionChangeCommitted);
+						num++;
+					}
+					while (num < this.listView2.Items.Count);
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The selected tab index is stored in page, which ConnectButton_Click uses to choose
+		/// between connect (0) and unload (1). Tab 1 re-enumerates the local devices each time it
+		/// is shown. The button stays disabled until a row is selected.
+		/// </summary>
+		private unsafe void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int selectedIndex = this.tabControl1.SelectedIndex;
+			int num = selectedIndex;
+			this.page = num;
+			switch (num)
+			{
+				case 0:
+					this.ConnectButton.Enabled = true;
+					this.ConnectButton.Text = "Connect";
+					return;
+				case 1:
+				{
+					std.l* devices = Module1.media_enum_devices();
+					this.update_table(devices);
+					this.ConnectButton.Enabled = false;
+					this.ConnectButton.Text = "Unload";
+					return;
+				}
+				default:
+					return;
+			}
+		}
+		
+		private void listView2_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.listView2.SelectedItems.Count > 0)
+			{
+				this.ConnectButton.Enabled = true;
+				return;
+			}
+			this.ConnectButton.Enabled = false;
+		}
+		
+		private void listView2_DoubleClick(object sender, EventArgs e)
+		{
+			if (MessageBox.Show("Do you really want to disconnect the selected device from your system?", "Delete Entry", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				foreach (ListViewItem listViewItem in this.listView2.SelectedItems)
+				{
+					if (this.slc.unregisterClient(listViewItem.SubItems[1].Text, listViewItem.SubItems[2].Text) == 0)
+					{
+						this.listView2.Items.Remove(listViewItem);
+						// Rebuilt after each removal so that the cbarray indexes keep matching the
+						// rows.
+						this.update_dropdownboxes();
+					}
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Cancels every resize and keeps the old width, so the overlaid dropdowns stay aligned
+		/// with column 3 and the zero-width capabilities column stays hidden.
+		/// </summary>
+		private void listView2_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
+		{
+			e.Cancel = true;
+			e.NewWidth = this.listView2.Columns[e.ColumnIndex].Width;
+		}
+		
+		private void listView2_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
+		{
+		}
+		
+		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+		
+		/// <summary>
+		/// The position of the sender in cbarray gives its row. The loop ends early with the row of
+		/// the matching box; an unknown sender returns with nothing changed.
+		/// </summary>
+		private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			int num = 0;
+			ComboBox comboBox = null;
+			ComboBox[] array = this.cbarray;
+			foreach (ComboBox candidate in array)
+			{
+				if ((object)candidate == sender)
+				{
+					comboBox = candidate;
+					break;
+				}
+				num++;
+			}
+			if (comboBox == null)
+			{
+				return;
+			}
+			
+			if (MessageBox.Show("Do you really want to change the device mode to " + comboBox.Text + "?", Convert.ToString(num), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				this.listView2.Items[num].SubItems[3].Text = comboBox.Text;
+				
+				// These recording programs are killed before the mode is changed. Kill can throw
+				// if a process has already exited or access is denied.
+				foreach (string processName in new string[] { "ehrecvr", "TvService", "dvbviewer" })
+				{
+					foreach (Process process in Process.GetProcessesByName(processName))
+					{
+						process.Kill();
+					}
+				}
+				this.slc.UpdateDeviceMode(this.listView2.Items[num].SubItems[1].Text, this.listView2.Items[num].SubItems[2].Text, this.listView2.Items[num].SubItems[3].Text);
+			}
+			else
+			{
+				// Declining restores the row's stored mode in the dropdown.
+				comboBox.Text = this.listView2.Items[num].SubItems[3].Text;
+			}
+		}
+	}
+}
