@@ -95,5 +95,26 @@ namespace StreamlineScanner
 			this.listView1.Items.Add(listViewItem2);
 		}
 		
+		/// <summary>
+		/// Lists the local devices in listView2, one row a device, then frees the list and gives
+		/// each row its mode dropdown.
+		/// </summary>
+		public unsafe int update_table(std.l* devices)
+		{
+			this.listView2.Items.Clear();
+			for (std.l* device = devices; device != null; device = device->next)
+			{
+				ListViewItem listViewItem = new ListViewItem(new string(device->devicename));
+				listViewItem.SubItems.Add(new string(device->ip));
+				listViewItem.SubItems.Add(Convert.ToString(device->id));
+				listViewItem.SubItems.Add(new string(device->mode));
+				listViewItem.SubItems.Add(new string(device->capabilities));
+				this.listView2.Items.Add(listViewItem);
+			}
+			Module1.media_free_devices(devices);
+			this.update_dropdownboxes();
+			return 0;
+		}
+		
 	}
 }

@@ -16,7 +16,7 @@ namespace StreamlineScanner
 		
 		/// <summary>
 		/// On the Local Devices tab, a row is removed only when unregisterClient returns 0, so rows
-		/// that fail stay listed. The dropdowns are not rebuilt here, unlike in the double-click
+		/// that fail stay listed. The dropdowns are rebuilt after a removal, as in the double-click
 		/// path.
 		/// </summary>
 		private void ConnectButton_Click(object sender, EventArgs e)
@@ -33,6 +33,7 @@ namespace StreamlineScanner
 							if (this.slc.unregisterClient(listViewItem.SubItems[1].Text, listViewItem.SubItems[2].Text) == 0)
 							{
 								this.listView2.Items.Remove(listViewItem);
+								this.update_dropdownboxes();
 							}
 						}
 					}
@@ -140,9 +141,7 @@ namespace StreamlineScanner
 						Size size = new Size(bounds.X, bounds.Y);
 						Point location = new Point(size);
 						this.lastDropdown.Location = location;
-						// The height is taken from bounds.Bottom, not bounds.Height, so rows
-						// further down get taller boxes.
-						size = new Size(bounds.Width, bounds.Bottom);
+						size = new Size(bounds.Width, bounds.Height);
 						this.lastDropdown.Size = size;
 						this.lastDropdown.DropDownStyle = ComboBoxStyle.DropDownList;
 						Padding margin = new Padding(0);
