@@ -29,6 +29,11 @@ public static unsafe class Module1
 	// "ip;id" of each mounted device, with the mode last set for it, or null.
 	static Dictionary<string, string> mounted = new Dictionary<string, string>();
 
+	static string key(string ip, object id)
+	{
+		return ip + ";" + id;
+	}
+
 	static sbyte* text(string s)
 	{
 		return (sbyte*)Marshal.StringToHGlobalAnsi(s);
@@ -53,7 +58,7 @@ public static unsafe class Module1
 					continue;
 				}
 				string mode;
-				int isMounted = mounted.TryGetValue(f[0] + ";" + f[1], out mode) ? 1 : 0;
+				int isMounted = mounted.TryGetValue(key(f[0], f[1]), out mode) ? 1 : 0;
 				if (onlyMounted == 1 && isMounted == 0)
 				{
 					continue;
@@ -89,11 +94,11 @@ public static unsafe class Module1
 	{
 		lock (mounted)
 		{
-			if (mounted.ContainsKey(ip + ";" + id))
+			if (mounted.ContainsKey(key(ip, id)))
 			{
 				return 1;
 			}
-			mounted.Add(ip + ";" + id, null);
+			mounted.Add(key(ip, id), null);
 			return 0;
 		}
 	}
@@ -102,7 +107,7 @@ public static unsafe class Module1
 	{
 		lock (mounted)
 		{
-			return mounted.Remove(ip + ";" + id) ? 0 : 1;
+			return mounted.Remove(key(ip, id)) ? 0 : 1;
 		}
 	}
 
@@ -110,11 +115,11 @@ public static unsafe class Module1
 	{
 		lock (mounted)
 		{
-			if (!mounted.ContainsKey(ip + ";" + id))
+			if (!mounted.ContainsKey(key(ip, id)))
 			{
 				return 1;
 			}
-			mounted[ip + ";" + id] = mode;
+			mounted[key(ip, id)] = mode;
 			return 0;
 		}
 	}
