@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
@@ -162,7 +163,7 @@ namespace StreamlineScanner
 		/// <summary>
 		/// The selected tab index is stored in page, which ConnectButton_Click uses to choose
 		/// between connect (0) and unload (1). Tab 1 re-enumerates the local devices each time it
-		/// is shown. The button stays disabled until a row is selected.
+		/// is shown. The button stays disabled until a row is selected, and on the other tabs.
 		/// </summary>
 		private unsafe void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -184,6 +185,7 @@ namespace StreamlineScanner
 					return;
 				}
 				default:
+					this.ConnectButton.Enabled = false;
 					return;
 			}
 		}
@@ -260,13 +262,23 @@ namespace StreamlineScanner
 			{
 				this.listView2.Items[num].SubItems[3].Text = comboBox.Text;
 				
-				// These recording programs are killed before the mode is changed. Kill can throw
-				// if a process has already exited or access is denied.
+				// These recording programs are killed before the mode is changed. One that has
+				// already exited, or may not be killed, is passed over so that the mode is still set.
 				foreach (string processName in new string[] { "ehrecvr", "TvService", "dvbviewer" })
 				{
 					foreach (Process process in Process.GetProcessesByName(processName))
 					{
-						process.Kill();
+						try
+						{
+							process.Kill();
+						}
+						catch (InvalidOperationException)
+						{
+						}
+						catch (Win32Exception)
+						{
+						}
+						process.Dispose();
 					}
 				}
 				this.slc.UpdateDeviceMode(this.listView2.Items[num].SubItems[1].Text, this.listView2.Items[num].SubItems[2].Text, this.listView2.Items[num].SubItems[3].Text);

@@ -48,6 +48,25 @@ public class ScannerTests
 		return done();
 	}
 
+	// Presses Yes on the confirmation that the next click opens, as a user would.
+	static void answerYes()
+	{
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+		timer.Interval = 100;
+		timer.Tick += delegate
+		{
+			foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+			{
+				foreach (Button yes in box.Controls.OfType<Button>().Where(b => b.Text == "Yes"))
+				{
+					timer.Dispose();
+					yes.PerformClick();
+				}
+			}
+		};
+		timer.Start();
+	}
+
 	static ListView localDevices(Form1 form)
 	{
 		TabControl tabs = control<TabControl>(form, "tabControl1");
@@ -118,15 +137,20 @@ public class ScannerTests
 	}
 
 	[Fact]
-	public void UnloadedDeviceLeavesLocalDevices()
+	public void UnloadButtonRemovesTheRowAndItsDropdown()
 	{
-		table("192.0.2.61;0;Tuner E;0;6;SN-E;DVB-C");
+		table("192.0.2.61;0;Tuner E;0;6;SN-E;DVB-C", "192.0.2.61;1;Tuner G;0;65536;SN-G;DVB-S/S2");
 		using (Form1 form = this.open(new StreamlineScan()))
 		{
 			Assert.Equal(0, this.slc.registerClient("192.0.2.61", "0"));
-			Assert.Single(localDevices(form).Items);
-			Assert.Equal(0, this.slc.unregisterClient("192.0.2.61", "0"));
-			Assert.Empty(localDevices(form).Items);
+			Assert.Equal(0, this.slc.registerClient("192.0.2.61", "1"));
+			ListView rows = localDevices(form);
+			rows.Items[0].Selected = true;
+			answerYes();
+			control<Button>(form, "ConnectButton").PerformClick();
+			Assert.Equal("Tuner G", rows.Items.Cast<ListViewItem>().Single().Text);
+			Assert.Equal("DVB-S/S2", form.cbarray.Single().Text);
+			Assert.Equal("Tuner G", localDevices(form).Items.Cast<ListViewItem>().Single().Text);
 		}
 	}
 
