@@ -47,9 +47,8 @@ public partial class StreamlineScan
 		if (this.threadrunning == 0)
 		{
 			this.threadrunning = 1;
-			Thread thread = new Thread(new ThreadStart(scanProc));
-			this.scanThread = thread;
-			thread.Start();
+			this.scanThread = new Thread(new ThreadStart(this.scanProc));
+			this.scanThread.Start();
 		}
 		return 0;
 	}

@@ -86,17 +86,13 @@ namespace StreamlineScanner
 		/// </summary>
 		private void update_dropdownboxes()
 		{
-			Rectangle bounds = default(Rectangle);
-			ComboBox[] array = this.cbarray;
-			if (array != null)
+			if (this.cbarray != null)
 			{
-				ComboBox[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < this.cbarray.Length; i++)
 				{
-					IDisposable disposable = array2[i];
-					if (disposable != null)
+					if (this.cbarray[i] != null)
 					{
-						disposable.Dispose();
+						this.cbarray[i].Dispose();
 					}
 				}
 				this.cbarray = null;
@@ -104,58 +100,47 @@ namespace StreamlineScanner
 			if (this.listView2.Items.Count > 0)
 			{
 				this.cbarray = new ComboBox[this.listView2.Items.Count];
-				int num = 0;
-				if (0 < this.listView2.Items.Count)
+				for (int num = 0; num < this.listView2.Items.Count; num++)
 				{
-					do
+					Rectangle bounds = this.listView2.Items[num].SubItems[3].Bounds;
+					// Column 4 holds a capability bitmask as decimal text; a non-numeric value
+					// makes Convert throw. For example 6 (4|2) offers DVB-C and DVB-T.
+					int num2 = Convert.ToInt32(this.listView2.Items[num].SubItems[4].Text);
+					this.lastDropdown = new ComboBox();
+					this.cbarray[num] = this.lastDropdown;
+					if ((num2 & 4) != 0)
 					{
-						bounds = this.listView2.Items[num].SubItems[3].Bounds;
-						// Column 4 holds a capability bitmask as decimal text; a non-numeric value
-						// makes Convert throw. For example 6 (4|2) offers DVB-C and DVB-T.
-						int num2 = Convert.ToInt32(this.listView2.Items[num].SubItems[4].Text);
-						ComboBox comboBox = new ComboBox();
-						this.lastDropdown = comboBox;
-						this.cbarray[num] = comboBox;
-						if ((num2 & 4) != 0)
-						{
-							this.lastDropdown.Items.Add("DVB-C");
-						}
-						if ((num2 & 2) != 0)
-						{
-							this.lastDropdown.Items.Add("DVB-T");
-						}
-						if ((num2 & 65536) != 0)
-						{
-							this.lastDropdown.Items.Add("DVB-S/S2");
-						}
-						if ((num2 & 128) != 0)
-						{
-							this.lastDropdown.Items.Add("ATSC");
-						}
-						if ((num2 & 8) != 0)
-						{
-							this.lastDropdown.Items.Add("ISDB-T");
-						}
-						// Shows the row's current mode. With DropDownList, text that matches no
-						// offered item leaves the box empty.
-						this.lastDropdown.Text = this.listView2.Items[num].SubItems[3].Text;
-						Size size = new Size(bounds.X, bounds.Y);
-						Point location = new Point(size);
-						this.lastDropdown.Location = location;
-						size = new Size(bounds.Width, bounds.Height);
-						this.lastDropdown.Size = size;
-						this.lastDropdown.DropDownStyle = ComboBoxStyle.DropDownList;
-						Padding margin = new Padding(0);
-						this.lastDropdown.Margin = margin;
-						this.lastDropdown.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-						this.listView2.Controls.Add(this.lastDropdown);
-						this.lastDropdown.Show();
-						this.lastDropdown.Visible = true;
-						this.lastDropdown.SelectedIndexChanged += new EventHandler(this.comboBox1_SelectedIndexChanged);
-						this.lastDropdown.SelectionChangeCommitted += new EventHandler(this.comboBox1_SelectionChangeCommitted);
-						num++;
+						this.lastDropdown.Items.Add("DVB-C");
 					}
-					while (num < this.listView2.Items.Count);
+					if ((num2 & 2) != 0)
+					{
+						this.lastDropdown.Items.Add("DVB-T");
+					}
+					if ((num2 & 65536) != 0)
+					{
+						this.lastDropdown.Items.Add("DVB-S/S2");
+					}
+					if ((num2 & 128) != 0)
+					{
+						this.lastDropdown.Items.Add("ATSC");
+					}
+					if ((num2 & 8) != 0)
+					{
+						this.lastDropdown.Items.Add("ISDB-T");
+					}
+					// Shows the row's current mode. With DropDownList, text that matches no
+					// offered item leaves the box empty.
+					this.lastDropdown.Text = this.listView2.Items[num].SubItems[3].Text;
+					this.lastDropdown.Location = new Point(bounds.X, bounds.Y);
+					this.lastDropdown.Size = new Size(bounds.Width, bounds.Height);
+					this.lastDropdown.DropDownStyle = ComboBoxStyle.DropDownList;
+					this.lastDropdown.Margin = new Padding(0);
+					this.lastDropdown.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+					this.listView2.Controls.Add(this.lastDropdown);
+					this.lastDropdown.Show();
+					this.lastDropdown.Visible = true;
+					this.lastDropdown.SelectedIndexChanged += new EventHandler(this.comboBox1_SelectedIndexChanged);
+					this.lastDropdown.SelectionChangeCommitted += new EventHandler(this.comboBox1_SelectionChangeCommitted);
 				}
 			}
 		}
@@ -167,10 +152,8 @@ namespace StreamlineScanner
 		/// </summary>
 		private unsafe void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			int selectedIndex = this.tabControl1.SelectedIndex;
-			int num = selectedIndex;
-			this.page = num;
-			switch (num)
+			this.page = this.tabControl1.SelectedIndex;
+			switch (this.page)
 			{
 				case 0:
 					this.ConnectButton.Enabled = true;
@@ -243,10 +226,9 @@ namespace StreamlineScanner
 		{
 			int num = 0;
 			ComboBox comboBox = null;
-			ComboBox[] array = this.cbarray;
-			foreach (ComboBox candidate in array)
+			foreach (ComboBox candidate in this.cbarray)
 			{
-				if ((object)candidate == sender)
+				if (candidate == sender)
 				{
 					comboBox = candidate;
 					break;

@@ -88,10 +88,9 @@ namespace StreamlineScanner
 		/// </summary>
 		private void ReleaseResources()
 		{
-			StreamlineScan scanner = this.scan;
-			if (scanner != null)
+			if (this.scan != null)
 			{
-				scanner.stopscan();
+				this.scan.stopscan();
 			}
 			
 			if (this.components != null)
