@@ -42,14 +42,14 @@ namespace StreamlineScanner
 			}
 			else
 			{
-				ListView.SelectedListViewItemCollection selectedItems2 = this.listView1.SelectedItems;
-				if (selectedItems2.Count != 0)
+				ListView.SelectedListViewItemCollection selectedItems = this.listView1.SelectedItems;
+				if (selectedItems.Count != 0)
 				{
 					if (MessageBox.Show("Do you want to connect the selected device to your system?", "Connect", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
-						foreach (ListViewItem listViewItem2 in selectedItems2)
+						foreach (ListViewItem listViewItem in selectedItems)
 						{
-							this.slc.registerClient(listViewItem2.SubItems[0].Text, listViewItem2.SubItems[1].Text);
+							this.slc.registerClient(listViewItem.SubItems[0].Text, listViewItem.SubItems[1].Text);
 						}
 					}
 				}
@@ -100,37 +100,37 @@ namespace StreamlineScanner
 			if (this.listView2.Items.Count > 0)
 			{
 				this.cbarray = new ComboBox[this.listView2.Items.Count];
-				for (int num = 0; num < this.listView2.Items.Count; num++)
+				for (int row = 0; row < this.listView2.Items.Count; row++)
 				{
-					Rectangle bounds = this.listView2.Items[num].SubItems[3].Bounds;
+					Rectangle bounds = this.listView2.Items[row].SubItems[3].Bounds;
 					// Column 4 holds a capability bitmask as decimal text; a non-numeric value
 					// makes Convert throw. For example 6 (4|2) offers DVB-C and DVB-T.
-					int num2 = Convert.ToInt32(this.listView2.Items[num].SubItems[4].Text);
+					int capabilities = Convert.ToInt32(this.listView2.Items[row].SubItems[4].Text);
 					this.lastDropdown = new ComboBox();
-					this.cbarray[num] = this.lastDropdown;
-					if ((num2 & 4) != 0)
+					this.cbarray[row] = this.lastDropdown;
+					if ((capabilities & 4) != 0)
 					{
 						this.lastDropdown.Items.Add("DVB-C");
 					}
-					if ((num2 & 2) != 0)
+					if ((capabilities & 2) != 0)
 					{
 						this.lastDropdown.Items.Add("DVB-T");
 					}
-					if ((num2 & 65536) != 0)
+					if ((capabilities & 65536) != 0)
 					{
 						this.lastDropdown.Items.Add("DVB-S/S2");
 					}
-					if ((num2 & 128) != 0)
+					if ((capabilities & 128) != 0)
 					{
 						this.lastDropdown.Items.Add("ATSC");
 					}
-					if ((num2 & 8) != 0)
+					if ((capabilities & 8) != 0)
 					{
 						this.lastDropdown.Items.Add("ISDB-T");
 					}
 					// Shows the row's current mode. With DropDownList, text that matches no
 					// offered item leaves the box empty.
-					this.lastDropdown.Text = this.listView2.Items[num].SubItems[3].Text;
+					this.lastDropdown.Text = this.listView2.Items[row].SubItems[3].Text;
 					this.lastDropdown.Location = new Point(bounds.X, bounds.Y);
 					this.lastDropdown.Size = new Size(bounds.Width, bounds.Height);
 					this.lastDropdown.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -224,7 +224,7 @@ namespace StreamlineScanner
 		/// </summary>
 		private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
 		{
-			int num = 0;
+			int row = 0;
 			ComboBox comboBox = null;
 			foreach (ComboBox candidate in this.cbarray)
 			{
@@ -233,16 +233,16 @@ namespace StreamlineScanner
 					comboBox = candidate;
 					break;
 				}
-				num++;
+				row++;
 			}
 			if (comboBox == null)
 			{
 				return;
 			}
 			
-			if (MessageBox.Show("Do you really want to change the device mode to " + comboBox.Text + "?", Convert.ToString(num), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			if (MessageBox.Show("Do you really want to change the device mode to " + comboBox.Text + "?", Convert.ToString(row), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				this.listView2.Items[num].SubItems[3].Text = comboBox.Text;
+				this.listView2.Items[row].SubItems[3].Text = comboBox.Text;
 				
 				// These recording programs are killed before the mode is changed. One that has
 				// already exited, or may not be killed, is passed over so that the mode is still set.
@@ -263,12 +263,12 @@ namespace StreamlineScanner
 						process.Dispose();
 					}
 				}
-				this.slc.UpdateDeviceMode(this.listView2.Items[num].SubItems[1].Text, this.listView2.Items[num].SubItems[2].Text, this.listView2.Items[num].SubItems[3].Text);
+				this.slc.UpdateDeviceMode(this.listView2.Items[row].SubItems[1].Text, this.listView2.Items[row].SubItems[2].Text, this.listView2.Items[row].SubItems[3].Text);
 			}
 			else
 			{
 				// Declining restores the row's stored mode in the dropdown.
-				comboBox.Text = this.listView2.Items[num].SubItems[3].Text;
+				comboBox.Text = this.listView2.Items[row].SubItems[3].Text;
 			}
 		}
 	}

@@ -30,18 +30,18 @@ namespace StreamlineScanner
 		/// </summary>
 		public void setdelEntry(string ip, string id, string serial)
 		{
-			int num = 0;
+			int row = 0;
 			foreach (ListViewItem listViewItem in this.listView1.Items)
 			{
 				if (listViewItem.SubItems[0].Text == ip)
 				{
 					if (listViewItem.SubItems[1].Text == id)
 					{
-						this.listView1.Items.RemoveAt(num);
+						this.listView1.Items.RemoveAt(row);
 						break;
 					}
 				}
-				num++;
+				row++;
 			}
 		}
 		
@@ -85,14 +85,14 @@ namespace StreamlineScanner
 					}
 				}
 			}
-			ListViewItem listViewItem2 = new ListViewItem(ip);
-			listViewItem2.SubItems.Add(id);
-			listViewItem2.SubItems.Add(devicename);
-			listViewItem2.SubItems.Add(clients);
-			listViewItem2.SubItems.Add(capabilities);
-			listViewItem2.SubItems.Add(serial);
-			listViewItem2.SubItems.Add(connected);
-			this.listView1.Items.Add(listViewItem2);
+			ListViewItem newItem = new ListViewItem(ip);
+			newItem.SubItems.Add(id);
+			newItem.SubItems.Add(devicename);
+			newItem.SubItems.Add(clients);
+			newItem.SubItems.Add(capabilities);
+			newItem.SubItems.Add(serial);
+			newItem.SubItems.Add(connected);
+			this.listView1.Items.Add(newItem);
 		}
 		
 		/// <summary>
